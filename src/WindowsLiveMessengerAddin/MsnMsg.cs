@@ -58,10 +58,8 @@ namespace WindowsLiveMessengerAddin
             this.List.Add(msg);
         }
 
-        /// <summary>
-        /// Takes a Links argument, so removal matches only by reference against the stored items.
-        /// </summary>
-        public void Remove(Links msg)
+        // remove
+        public void Remove(MsnMessage msg)
         {
             this.List.Remove(msg);
         }
