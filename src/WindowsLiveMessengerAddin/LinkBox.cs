@@ -79,15 +79,21 @@ namespace WindowsLiveMessengerAddin
         {
             Links l = lbLinks.SelectedItem as Links;
             Uri uri;
-            // Only absolute http or https links are opened, so other schemes in received text are
-            // not launched.
-            if (l != null
-                && Uri.TryCreate(l.Link, UriKind.Absolute, out uri)
-                && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
+            if (l != null && IsWebLink(l.Link, out uri))
             {
                 Process.Start(uri.AbsoluteUri);
             }
 
+        }
+
+        /// <summary>
+        /// Only absolute http or https links count, so other schemes in received text are not
+        /// launched or harvested.
+        /// </summary>
+        public static bool IsWebLink(string text, out Uri uri)
+        {
+            return Uri.TryCreate(text, UriKind.Absolute, out uri)
+                && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps);
         }
         #endregion
     }
