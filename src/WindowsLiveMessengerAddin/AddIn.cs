@@ -45,6 +45,7 @@ namespace WindowsLiveMessengerAddin
             if (c_settings.IsLinksharvestActive)
             {
                 Uri uri;
+                int before = c_settings.LinksList.Count;
                 foreach (string word in e.TextMessage.Split((char[])null, StringSplitOptions.RemoveEmptyEntries))
                 {
                     if (LinkBox.IsWebLink(word, out uri))
@@ -56,7 +57,10 @@ namespace WindowsLiveMessengerAddin
                         c_settings.LinksList.Add(l);
                     }
                 }
-                LoadSave.SalvaClasse(c_file, c_settings, typeof(AddinSettings));
+                if (c_settings.LinksList.Count > before)
+                {
+                    LoadSave.SalvaClasse(c_file, c_settings, typeof(AddinSettings));
+                }
             }
 
             if (c_settings.IsAutoMsgActive)
