@@ -56,6 +56,13 @@ public class SettingsTests
             Assert.Throws<Exception>(() => LoadSave.CaricaClasse(missing, typeof(AddinSettings))).Message);
         Assert.Equal("Errore nel salvataggio seriale",
             Assert.Throws<Exception>(() => LoadSave.SalvaClasse(Path.Combine(missing, "s.xml"), new AddinSettings(), typeof(AddinSettings))).Message);
+
+        // a file that fails to load is let go, so it can be saved anew
+        string bad = Path.GetTempFileName();
+        File.WriteAllText(bad, "<AddinSettings>");
+        Assert.Throws<Exception>(() => LoadSave.CaricaClasse(bad, typeof(AddinSettings)));
+        Assert.True(LoadSave.SalvaClasse(bad, new AddinSettings(), typeof(AddinSettings)));
+        File.Delete(bad);
     }
 
     [Fact]

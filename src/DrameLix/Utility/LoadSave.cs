@@ -14,10 +14,11 @@ namespace DrameLix.Utility
 			try
 			{			
 				XmlSerializer serVuoto = new XmlSerializer(ClasseTipo);
-				TextWriter classeTxt = new StreamWriter(NomeFile,false);
-				serVuoto.Serialize(classeTxt,Classe);			
-				classeTxt.Flush();
-				classeTxt.Close();
+				using (TextWriter classeTxt = new StreamWriter(NomeFile,false))
+				{
+					serVuoto.Serialize(classeTxt,Classe);			
+					classeTxt.Flush();
+				}
 			}
 			catch
 			{
@@ -36,9 +37,10 @@ namespace DrameLix.Utility
 			try
 			{	
 				XmlSerializer serVuoto = new XmlSerializer(ClasseTipo);
-				TextReader classeTxt = new StreamReader(NomeFile);
-				oclasse = serVuoto.Deserialize(classeTxt);
-				classeTxt.Close();                            
+				using (TextReader classeTxt = new StreamReader(NomeFile))
+				{
+					oclasse = serVuoto.Deserialize(classeTxt);
+				}
 			}
 			catch
 			{
