@@ -39,7 +39,7 @@ namespace WindowsLiveMessengerAddin
             c_linklist = new LinksCollection();
         }
 
-        #region proprietÓ
+        #region proprietà
 
         public bool IsAutoMsgActive
         {

@@ -14,7 +14,7 @@ namespace WindowsLiveMessengerAddin
         private string c_message = string.Empty;
 
         public AutoMsg() { }
-         #region proprietÓ
+        #region proprietà
 
         public bool Active
         {
